@@ -1,0 +1,17 @@
+using System;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Web.UI.HtmlControls;
+
+public partial class manage_Bull_AddScene : System.Web.UI.Page
+{
+    protected void Page_Load(object sender, EventArgs e)
+    {
+        EvreTix.Common.function.AccessRulo();
+        EvreTix.BLL.B_Admin bll = new EvreTix.BLL.B_Admin();
+        bll.CheckIsLogin();
+    }
+}

@@ -7,6 +7,7 @@ PORT=${PORT:-8080}
 FASTCGI_PORT=${FASTCGI_PORT:-9000}
 SITE=$(cd "${SITE:-$here/src/Web}" && pwd)
 run=$(mktemp -d)
+chmod 755 "$run"
 cat > "$run/nginx.conf" <<CONF
 worker_processes 1;
 pid $run/nginx.pid;

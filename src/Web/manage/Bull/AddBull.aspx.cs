@@ -101,7 +101,7 @@ public partial class manage_Bull_AddBull : System.Web.UI.Page
     protected void EBtnSubmit_Click(object sender, EventArgs e)
     {
         Model.M_Bull_Niu mnn;
-        if (Request.Form["ID"] == null)
+        if (DataConverter.CLng(Request.Form["ID"]) == 0)
         {
              mnn = new Model.M_Bull_Niu();
             mnn.NiuName = this.NiuName.Text;

@@ -72,7 +72,7 @@ public class BullTests(Site site)
         Assert.Contains("<option value=\"2\">2</option>", page.Html);
         page = browser.Submit(page, null, new() { ["DropDownList1"] = "2" }, "DropDownList1");
         Assert.Equal("2", page.Text("Nowpage"));
-        Assert.Equal(1, Regex.Matches(page.Html, "menu=delete").Count);
+        Assert.Single(Regex.Matches(page.Html, "menu=delete"));
         Assert.Contains("<td>bull16</td>", page.Html);
     }
 

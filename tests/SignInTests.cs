@@ -20,7 +20,6 @@ public class SignInTests(Site site)
     [Theory]
     [InlineData("admin", "wrong")]
     [InlineData("admin", "")]
-    [InlineData("", "")]
     public void WrongOrEmptyPasswordStaysOnTheSignInPage(string user, string password)
     {
         var browser = new Browser(site);

@@ -28,7 +28,7 @@ public partial class manage_Bull_FertilizerManage : System.Web.UI.Page
         Page_list(dt);
     }
     //分页
-    public void Page_list(DataTable ZkBDt)
+    public void Page_list(DataTable dt)
     {
         int CurrentPages;
         int CurrentPage = 0;
@@ -51,20 +51,17 @@ public partial class manage_Bull_FertilizerManage : System.Web.UI.Page
         int pageCount = 0;
         int Pagesizes = 0;
         string AllNum = "0";
-        if (ZkBDt != null)
+        if (dt != null)
         {
             PagedDataSource pds = new PagedDataSource();
-            pds.DataSource = ZkBDt.DefaultView;
+            pds.DataSource = dt.DefaultView;
             pds.AllowPaging = true;
             pds.PageSize = 15;
             pds.CurrentPageIndex = CurrentPages - 1;
             this.Repeater1.DataSource = pds;
             this.Repeater1.DataBind();
-            int ZkBDtcount = ZkBDt.DefaultView.Count;
-            AllNum = ZkBDtcount.ToString();
-            string ZkBDtc = ZkBDt.DefaultView.Count.ToString();
+            AllNum = dt.DefaultView.Count.ToString();
             pageCount = pds.PageCount;
-            int CurrentPageIndex = pds.CurrentPageIndex;
             Pagesizes = pds.PageSize;
             EndPage = pageCount;
         }
@@ -90,7 +87,7 @@ public partial class manage_Bull_FertilizerManage : System.Web.UI.Page
         this.Toppage.Text = "<a href=?Currentpage=0>首页</a>";
         this.Nextpage.Text = "<a href=?Currentpage=" + upPage.ToString() + ">上一页</a>";
         this.Downpage.Text = "<a href=?Currentpage=" + nextPage.ToString() + ">下一页</a>";
-        this.Endpage.Text = "<a href=?Currentpage=" + (EndPage.ToString()) + ">尾页</a>";
+        this.Endpage.Text = "<a href=?Currentpage=" + EndPage.ToString() + ">尾页</a>";
         this.Nowpage.Text = CurrentPages.ToString();
         this.PageSize.Text = pageCount.ToString();
         this.pagess.Text = Pagesizes.ToString();

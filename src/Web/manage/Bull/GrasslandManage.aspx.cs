@@ -45,21 +45,21 @@ public partial class manage_Bull_GrasslandManage : System.Web.UI.Page
     }
 
 
-    public void Page_list(DataTable Cll)
+    public void Page_list(DataTable dt)
     {
         int Current;
-        int Sumpage = 0;
+        int CurrentPage = 0;
         if (Request.Form["DropDownList1"] != null)
         {
-            Sumpage = Convert.ToInt32(Request.Form["DropDownList1"]);
+            CurrentPage = Convert.ToInt32(Request.Form["DropDownList1"]);
         }
         else
         {
-            Sumpage = Convert.ToInt32(Request.QueryString["CurrentPage"]);
+            CurrentPage = Convert.ToInt32(Request.QueryString["CurrentPage"]);
         }
 
 
-        Current = Sumpage;
+        Current = CurrentPage;
         if (Current <= 0)
         {
             Current = 1;
@@ -70,12 +70,12 @@ public partial class manage_Bull_GrasslandManage : System.Web.UI.Page
         int totalPage = 0;
         int Total = 0;
         int Size = 0;
-        string Allna = "0";
-        int DownPageUrl = Current + 1;
-        if (Cll != null)
+        string AllNum = "0";
+        int nextPage = Current + 1;
+        if (dt != null)
         {
             PagedDataSource ItemListPaged = new PagedDataSource();
-            ItemListPaged.DataSource = Cll.DefaultView;
+            ItemListPaged.DataSource = dt.DefaultView;
             ItemListPaged.AllowPaging = true;
             ItemListPaged.PageSize = 15;
             ItemListPaged.CurrentPageIndex = Current - 1;
@@ -83,18 +83,15 @@ public partial class manage_Bull_GrasslandManage : System.Web.UI.Page
             Repeater1.DataSource = ItemListPaged;
             Repeater1.DataBind();
 
-            int bum = Cll.DefaultView.Count;
-            Allna = bum.ToString();//获取记录集总数量
-            Cll.DefaultView.Count.ToString();//记录集总条数(记录集条数为0时它为1)
+            AllNum = dt.DefaultView.Count.ToString();//获取记录集总数量
             Total = ItemListPaged.PageCount;//总共分为几页
-            int CurrentPage = ItemListPaged.CurrentPageIndex;//当前页
             Size = ItemListPaged.PageSize;
             totalPage = Total;
         }
         if (Total <= Current)
         {
             //首页不显示下一页
-            DownPageUrl = Total;
+            nextPage = Total;
             Downpage.Enabled = false;
         }
         else
@@ -110,10 +107,10 @@ public partial class manage_Bull_GrasslandManage : System.Web.UI.Page
         {
             Nextpage.Enabled = true;
         }
-        Allnum.Text = "" + Allna; //记录集总数量
+        Allnum.Text = AllNum; //记录集总数量
         Toppage.Text = "<a href=?Currentpage=0>首页</a>";
         Nextpage.Text = "<a href=?Currentpage=" + lastpage + ">上一页</a>";
-        Downpage.Text = "<a href=?Currentpage=" + DownPageUrl + ">下一页</a>";
+        Downpage.Text = "<a href=?Currentpage=" + nextPage + ">下一页</a>";
         Endpage.Text = "<a href=?Currentpage=" + totalPage + ">尾页</a>";
         Nowpage.Text = Current.ToString();
         PageSize.Text = Total.ToString();

@@ -30,7 +30,7 @@ public partial class manage_Bull_RankMange : System.Web.UI.Page
         DataTable dt = ell.Select_All();
         Page_list(dt);
     }
-    public void Page_list(DataTable Cll)
+    public void Page_list(DataTable dt)
     {
         int CurrentPage;
         int CurrentPages = 0;
@@ -52,21 +52,18 @@ public partial class manage_Bull_RankMange : System.Web.UI.Page
         int PageEnd = 0;
         int pagecount = 0;
         int pageSizeValue = 0;
-        string A_1 = "0";
-        if (Cll != null)
+        string AllNum = "0";
+        if (dt != null)
         {
             PagedDataSource objPds1 = new PagedDataSource();
-            objPds1.DataSource = Cll.DefaultView;
+            objPds1.DataSource = dt.DefaultView;
             objPds1.AllowPaging = true;
             objPds1.PageSize = 15;//一页显示多少条
             objPds1.CurrentPageIndex = CurrentPage - 1;
             Repeater1.DataSource = objPds1;
             Repeater1.DataBind();
-            int A = Cll.DefaultView.Count;
-            A_1 = A.ToString();
-            string B = Cll.DefaultView.Count.ToString();
+            AllNum = dt.DefaultView.Count.ToString();
             pagecount = objPds1.PageCount;
-            int C = objPds1.CurrentPageIndex;
             pageSizeValue = objPds1.PageSize;
             PageEnd = pagecount;
         }
@@ -89,7 +86,7 @@ public partial class manage_Bull_RankMange : System.Web.UI.Page
         {
             Nextpage.Enabled = true;
         }
-        Allnum.Text = A_1;
+        Allnum.Text = AllNum;
         Toppage.Text = "<a href=?Currentpage=0>首页</a>";
         Nextpage.Text = "<a href=?Currentpage=" + Prev + ">上一页</a>";
         Downpage.Text = "<a href=?Currentpage=" + Next + ">下一页</a>";

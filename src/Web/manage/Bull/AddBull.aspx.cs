@@ -37,7 +37,6 @@ public partial class manage_Bull_AddBull : System.Web.UI.Page
                     this.Lucky.Text = mnn.Lucky.ToString();
                     this.Attack.Text = mnn.Attack.ToString();
                     this.BigImg.Text = mnn.BigImg;
-                    this.smallimg.Text = mnn.smallImg;
                     this.BuyMoney.Text = mnn.BuyMoney.ToString();
                     this.Defense.Text = mnn.Defense.ToString();
                     this.Dodge.Text = mnn.Dodge.ToString();
@@ -114,7 +113,7 @@ public partial class manage_Bull_AddBull : System.Web.UI.Page
             mnn.Attack = DataConverter.CLng(this.Attack.Text);
             mnn.BigImg = this.BigImg.Text;
             mnn.smallImg = this.smallimg.Text;
-            mnn.BuyMoney = (double)DataConverter.CLng(this.BuyMoney.Text);
+            mnn.BuyMoney = DataConverter.CLng(this.BuyMoney.Text);
             mnn.Defense = DataConverter.CLng(this.Defense.Text);
             mnn.Dodge = DataConverter.CLng(this.Dodge.Text);
             mnn.Fighting = 0;
@@ -134,7 +133,7 @@ public partial class manage_Bull_AddBull : System.Web.UI.Page
             mnn1.Attack = DataConverter.CLng(this.Attack.Text);
             mnn1.BigImg = this.BigImg.Text;
             mnn1.smallImg = this.smallimg.Text;
-            mnn1.BuyMoney = (double)DataConverter.CLng(this.BuyMoney.Text);
+            mnn1.BuyMoney = DataConverter.CLng(this.BuyMoney.Text);
             mnn1.Defense = DataConverter.CLng(this.Defense.Text);
             mnn1.Dodge = DataConverter.CLng(this.Dodge.Text);
             nll.GetUpdate(mnn1);

@@ -43,8 +43,8 @@ public partial class manage_Bull_AddFertilizer : System.Web.UI.Page
                         this.FertilizerName.Text = tmodel.FertilizerName;
                         this.Price.Text = tmodel.Price.ToString("F2");
                         this.Reduction.Text = tmodel.Reduction.ToString();
-                        this.ShowSwf.Text = tmodel.ShowSwf.ToString();
-                        this.SmallImg.Text = tmodel.SmallImg.ToString();
+                        this.ShowSwf.Text = tmodel.ShowSwf;
+                        this.SmallImg.Text = tmodel.SmallImg;
                         HiddenField hField = new HiddenField();
                         hField.ID = "ID";
                         hField.Value = tmodel.id.ToString();

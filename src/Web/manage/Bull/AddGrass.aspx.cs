@@ -32,7 +32,6 @@ public partial class manage_Bull_AddGrass : System.Web.UI.Page
                     Experience.Text = gl.Experience.ToString();
                     HouseExperience.Text = gl.HouseExperience.ToString();
                     Rank.Text = gl.Rank.ToString();
-                    HouseExperience.Text = gl.HouseExperience.ToString();
                     GrassBigImg.Text = gl.GrassBigImg;
                     GrassImg.Text = gl.GrassImg;
                     GrassInfo.Text = gl.GrassInfo;

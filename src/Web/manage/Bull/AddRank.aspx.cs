@@ -25,7 +25,7 @@ public partial class manage_Bull_AddRank : System.Web.UI.Page
                 {
                     int ID = DataConverter.CLng(Request.QueryString["ID"]);
                     Model.M_Bull_Exp mee = ell.GetSelect(ID);
-                    this.LevelName.Text = mee.LevelName.ToString();
+                    this.LevelName.Text = mee.LevelName;
                     this.Levelnum.Text = mee.Levelnum.ToString();
                     this.ExpNum.Text = mee.ExpNum.ToString();
                     HiddenField hd_id = new HiddenField();
@@ -80,18 +80,18 @@ public partial class manage_Bull_AddRank : System.Web.UI.Page
             {
                 mee.LevelName = "LV." + (sNum + i).ToString();
             }
-            mee.Levelnum = DataConverter.CLng((sNum + i).ToString());
-            if (DataConverter.CLng((sNum + i).ToString()) == 1)
+            mee.Levelnum = sNum + i;
+            if (sNum + i == 1)
             {
-                mee.ExpNum = DataConverter.CLng((sNum + i).ToString()) * 200;
+                mee.ExpNum = (sNum + i) * 200;
             }
-            else if (DataConverter.CLng((sNum + i).ToString()) == 2)
+            else if (sNum + i == 2)
             {
-                mee.ExpNum = DataConverter.CLng((sNum + i).ToString()) * 200+200;
+                mee.ExpNum = (sNum + i) * 200+200;
             }
             else
             {
-                mee.ExpNum = DataConverter.CLng((sNum + i + 1).ToString()) * 200;
+                mee.ExpNum = (sNum + i + 1) * 200;
             }
             
             if (ell.GetSelectbyLevelName(mee.LevelName).ID > 0)

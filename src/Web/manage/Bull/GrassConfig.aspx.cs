@@ -28,8 +28,7 @@ public partial class manage_Bull_GrassConfig : System.Web.UI.Page
             if (dt != null && dt.Rows.Count > 0)
             {
                 int ID = EvreTix.Common.DataConverter.CLng(dt.Rows[0]["ID"]);
-                M_Bull_Config M_cfg = new M_Bull_Config();
-                M_cfg = cfg.GetSelect(ID);
+                M_Bull_Config M_cfg = cfg.GetSelect(ID);
                 string LanConfig = M_cfg.Weather;
                 if (!string.IsNullOrEmpty(LanConfig))
                 {
@@ -80,57 +79,56 @@ public partial class manage_Bull_GrassConfig : System.Web.UI.Page
         myxmldom.AppendChild(mydec); //首行处html:<?xml version="1.0" encoding="utf-8" ?>
         XmlElement rootNode = myxmldom.CreateElement("", "Weather", "");
         myxmldom.AppendChild(rootNode);
-        XmlNode RootNode = myxmldom.SelectSingleNode("Weather");
 
         //追加新节点
         for (int i = 1; i <= 4; i++)
         {
             XmlElement AdNode = myxmldom.CreateElement("sun" + i);
             AdNode.InnerText = EvreTix.Common.DataConverter.CLng(Request.Form["sun" + i]).ToString();
-            RootNode.AppendChild(AdNode);
+            rootNode.AppendChild(AdNode);
         }
         for (int i = 1; i <= 7; i++)
         {
             XmlElement AdNode = myxmldom.CreateElement("Cloudy" + i);
             AdNode.InnerText = EvreTix.Common.DataConverter.CLng(Request.Form["Cloudy" + i]).ToString();
-            RootNode.AppendChild(AdNode);
+            rootNode.AppendChild(AdNode);
         }
         for (int i = 1; i <= 5; i++)
         {
             XmlElement AdNode = myxmldom.CreateElement("Rain" + i);
             AdNode.InnerText = EvreTix.Common.DataConverter.CLng(Request.Form["Rain" + i]).ToString();
-            RootNode.AppendChild(AdNode);
+            rootNode.AppendChild(AdNode);
         }
         for (int i = 1; i <= 4; i++)
         {
             XmlElement AdNode = myxmldom.CreateElement("Grass" + i);
             AdNode.InnerText = EvreTix.Common.DataConverter.CLng(Request.Form["Grass" + i]).ToString();
-            RootNode.AppendChild(AdNode);
+            rootNode.AppendChild(AdNode);
         }
         for (int i = 1; i <= 6; i++)
         {
             XmlElement AdNode = myxmldom.CreateElement("Bull" + i);
             AdNode.InnerText = EvreTix.Common.DataConverter.CLng(Request.Form["Bull" + i]).ToString();
-            RootNode.AppendChild(AdNode);
+            rootNode.AppendChild(AdNode);
         }
         for (int i = 1; i <= 3; i++)
         {
             XmlElement AdNode = myxmldom.CreateElement("Treasure" + i);
             AdNode.InnerText = EvreTix.Common.DataConverter.CLng(Request.Form["Treasure" + i]).ToString();
-            RootNode.AppendChild(AdNode);
+            rootNode.AppendChild(AdNode);
         }
         DataTable dt = cfg.Select_All();
         M_Bull_Config info = new M_Bull_Config();
         if (dt != null && dt.Rows.Count > 0)
         {
             info = cfg.GetSelect(EvreTix.Common.DataConverter.CLng(dt.Rows[0]["ID"]));
-            info.Weather = myxmldom.OuterXml.ToString();
+            info.Weather = myxmldom.OuterXml;
             cfg.GetUpdate(info);
         }
         else
         {
             info.PetsConfig = "";
-            info.Weather = myxmldom.OuterXml.ToString();
+            info.Weather = myxmldom.OuterXml;
             info.landconfig = "";
             cfg.GetInsert(info);
         }

@@ -70,7 +70,6 @@ public partial class manage_Bull_LandManage : System.Web.UI.Page
         myxmldom.AppendChild(mydec); //首行处html:<?xml version="1.0" encoding="utf-8" ?>
         XmlElement rootNode = myxmldom.CreateElement("", "LanConfig", "");
         myxmldom.AppendChild(rootNode);
-        XmlNode RootNode = myxmldom.SelectSingleNode("LanConfig");
 
         //追加新节点
         for (int i = 1; i <= 18; i++)
@@ -78,7 +77,7 @@ public partial class manage_Bull_LandManage : System.Web.UI.Page
             XmlElement AdNode = myxmldom.CreateElement("No" + i);
 
             AdNode.InnerText = EvreTix.Common.DataConverter.CLng(Request.Form["No" + i]).ToString();
-            RootNode.AppendChild(AdNode);
+            rootNode.AppendChild(AdNode);
 
         }
         DataTable dt = cinfo.Select_All();
@@ -88,14 +87,14 @@ public partial class manage_Bull_LandManage : System.Web.UI.Page
             info.id = EvreTix.Common.DataConverter.CLng(dt.Rows[0]["ID"]);
             info.PetsConfig = dt.Rows[0]["PetsConfig"].ToString();
             info.Weather = dt.Rows[0]["Weather"].ToString();
-            info.landconfig = myxmldom.OuterXml.ToString();
+            info.landconfig = myxmldom.OuterXml;
             cinfo.GetUpdate(info);
         }
         else
         {
             info.PetsConfig = "";
             info.Weather = "";
-            info.landconfig = myxmldom.OuterXml.ToString();
+            info.landconfig = myxmldom.OuterXml;
             cinfo.GetInsert(info);
         }
         Response.Write("<script>alert('更新成功!');location.href='LandManage.aspx';</script>");

@@ -66,22 +66,21 @@ public partial class manage_Bull_PetsManage : System.Web.UI.Page
         myxmldom.AppendChild(mydec); //首行处html:<?xml version="1.0" encoding="utf-8" ?>
         XmlElement rootNode = myxmldom.CreateElement("", "PetsConfig", "");
         myxmldom.AppendChild(rootNode);
-        XmlNode RootNode = myxmldom.SelectSingleNode("PetsConfig");
 
         //追加新节点
         for (int i = 1; i <= 5; i++)
         {
             XmlElement AdNode = myxmldom.CreateElement("dog" + i);
             AdNode.InnerText = EvreTix.Common.DataConverter.CLng(Request.Form["dog" + i]).ToString();
-            RootNode.AppendChild(AdNode);
+            rootNode.AppendChild(AdNode);
 
             XmlElement AdNode1 = myxmldom.CreateElement("dog" + i + "s");
             AdNode1.InnerText = EvreTix.Common.DataConverter.CLng(Request.Form["dog" + i + "s"]).ToString();
-            RootNode.AppendChild(AdNode1);
+            rootNode.AppendChild(AdNode1);
 
             XmlElement AdNode2 = myxmldom.CreateElement("dog" + i + "g");
             AdNode2.InnerText = EvreTix.Common.DataConverter.CLng(Request.Form["dog" + i + "g"]).ToString();
-            RootNode.AppendChild(AdNode2);
+            rootNode.AppendChild(AdNode2);
 
         }
         DataTable dt = cinfo.Select_All();
@@ -89,14 +88,14 @@ public partial class manage_Bull_PetsManage : System.Web.UI.Page
         if (dt != null && dt.Rows.Count > 0)
         {
             info.id = EvreTix.Common.DataConverter.CLng(dt.Rows[0]["ID"]);
-            info.PetsConfig = myxmldom.OuterXml.ToString();
+            info.PetsConfig = myxmldom.OuterXml;
             info.Weather = dt.Rows[0]["Weather"].ToString();
             info.landconfig = dt.Rows[0]["landconfig"].ToString();
             cinfo.GetUpdate(info);
         }
         else
         {
-            info.PetsConfig = myxmldom.OuterXml.ToString();
+            info.PetsConfig = myxmldom.OuterXml;
             info.Weather = "";
             info.landconfig = "";
             cinfo.GetInsert(info);

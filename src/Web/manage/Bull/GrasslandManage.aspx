@@ -12,7 +12,7 @@
             <tr><th>会员ID</th><th>等级</th><th>经验</th><th>金钱</th></tr>
             <asp:Repeater ID="Repeater1" runat="server">
                 <ItemTemplate>
-                    <tr><td><%# Eval("UserID") %></td><td><%# GetUserLeave(Eval("UserID").ToString()) %></td><td><%# GetUserExperience(Eval("UserID").ToString()) %></td><td><%# GetUserMoney(Eval("UserID").ToString()) %></td></tr>
+                    <tr><td><%# Eval("UserID") %></td><td><%# GetUserLevel(Eval("UserID").ToString()) %></td><td><%# GetUserExperience(Eval("UserID").ToString()) %></td><td><%# GetUserMoney(Eval("UserID").ToString()) %></td></tr>
                 </ItemTemplate>
             </asp:Repeater>
         </table>

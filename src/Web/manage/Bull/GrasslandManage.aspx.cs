@@ -23,7 +23,7 @@ public partial class manage_Bull_GrasslandManage : System.Web.UI.Page
     }
 
     //会员等级
-    protected string GetUserLeave(string UserID)
+    protected string GetUserLevel(string UserID)
     {
         B_Game_GuserInfo bll = new B_Game_GuserInfo();
         M_Game_GuserInfo mll = bll.GetSelectByUserID(EvreTix.Common.DataConverter.CLng(UserID));
